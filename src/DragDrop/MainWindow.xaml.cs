@@ -24,6 +24,7 @@ namespace DragDrop
       Measure m = e.DraggedItems[0] as Measure;
       if (m != null && m.IsDraggable == false)
       {
+        e.Handled = true;
       }
     }
   }
